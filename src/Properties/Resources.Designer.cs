@@ -40,6 +40,13 @@ namespace _3dsMiiEditor.Properties {
             }
         }
 
+        internal static System.Drawing.Bitmap SaveIcon {
+            get {
+                object obj = ResourceManager.GetObject("SaveIcon", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static System.IO.UnmanagedMemoryStream Eyebrow1 {
             get {
                 return ResourceManager.GetStream("Eyebrow1", resourceCulture);
