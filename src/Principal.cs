@@ -1816,7 +1816,8 @@ namespace _3dsMiiEditor
 
 		private void Button2Click(object sender, EventArgs e)
 		{
-			MessageBox.Show("Not yet implemented");
+			new Editor().editMii(Miis[0]).saveData();
+			saveMiisToDB();
 		}
 		
 		private void BtnSavePersonalClick(object sender, EventArgs e)
@@ -2284,7 +2285,8 @@ namespace _3dsMiiEditor
 
 		private void Button3Click(object sender, EventArgs e)
 		{
-			MessageBox.Show("Not yet implemented");
+			new Editor().editMii(Miis[((Mii)cmbMiiList.SelectedItem)._valueOnList]).saveData();
+			saveMiisToDB();
 		}
 
 		private void btnExportar_Click(object sender, EventArgs e)
