@@ -1511,8 +1511,8 @@ namespace _3dsMiiEditor
 					{
 						txtRuta.Text = ruta;
 						
-						// isLoading stops the month and day handlers from writing half-loaded
-						// values back into the personal Mii while the controls are being filled.
+						// isLoading stops the month, day, sharing and special handlers from writing
+						// half-loaded values back into the Miis while the controls are being filled.
 						isLoading = true;
 						cargarDatos();
 						isLoading = false;
@@ -1994,7 +1994,9 @@ namespace _3dsMiiEditor
 					miisAdded++;
 				}
 				updateCRC();
+				isLoading = true;
 				cargarDatos();
+				isLoading = false;
 				try
 				{
 					cmbMiiList.SelectedIndex = desactualizado2;
@@ -2304,10 +2306,13 @@ namespace _3dsMiiEditor
 			{
 				cbSharing.Checked = false;
 			}
-			Miis[0].setDisableSharing(!cbSharing.Checked);
-			Miis[0].setSpecial(cbEspecial.Checked);
-			Miis[0].saveData();
-			saveMiisToDB();
+			if (!isLoading)
+			{
+				Miis[0].setDisableSharing(!cbSharing.Checked);
+				Miis[0].setSpecial(cbEspecial.Checked);
+				Miis[0].saveData();
+				saveMiisToDB();
+			}
 		}
 		
 		private void cbEspecial2_CheckedChanged(object sender, EventArgs e)
@@ -2316,6 +2321,7 @@ namespace _3dsMiiEditor
 			{
 				cbSharing2.Checked = false;
 			}
+			if (!isLoading)
 			if (cmbMiiList.SelectedIndex >= 0)
 			{
 				((Mii)cmbMiiList.SelectedItem).setDisableSharing(!cbSharing2.Checked);
@@ -2335,6 +2341,7 @@ namespace _3dsMiiEditor
 			{
 				cbEspecial2.Checked = false;
 			}
+			if (!isLoading)
 			if (cmbMiiList.SelectedIndex >= 0)
 			{
 				((Mii)cmbMiiList.SelectedItem).setDisableSharing(!cbSharing2.Checked);
@@ -2351,10 +2358,13 @@ namespace _3dsMiiEditor
 			{
 				cbEspecial.Checked = false;
 			}
-			Miis[0].setDisableSharing(!cbSharing.Checked);
-			Miis[0].setSpecial(cbEspecial.Checked);
-			Miis[0].saveData();
-			saveMiisToDB();
+			if (!isLoading)
+			{
+				Miis[0].setDisableSharing(!cbSharing.Checked);
+				Miis[0].setSpecial(cbEspecial.Checked);
+				Miis[0].saveData();
+				saveMiisToDB();
+			}
 		}
 
 		private void btnImportar_Click(object sender, EventArgs e)
