@@ -78,7 +78,8 @@ namespace _3dsMiiEditor
 				return;
 			}
 			Mii mii = (Mii)cmbMiis.SelectedItem;
-			sfdExportar.FileName = mii.getNombre();
+			// The name comes with its zero padding, which no file name may hold.
+			sfdExportar.FileName = mii.getNombre().TrimEnd((char)0);
 			if (sfdExportar.ShowDialog() == DialogResult.OK)
 			{
 				File.WriteAllBytes(sfdExportar.FileName, mii._miidata);
