@@ -2775,6 +2775,7 @@ namespace _3dsMiiEditor
    this.rbEyebrow10.UseVisualStyleBackColor = true;
 
    this.rbEyebrow24.Appearance = System.Windows.Forms.Appearance.Button;
+   this.rbEyebrow24.Image = ((System.Drawing.Image)(resources.GetObject("rbEyebrow24.Image")));
    this.rbEyebrow24.Location = new System.Drawing.Point(182, 237);
    this.rbEyebrow24.Name = "rbEyebrow24";
    this.rbEyebrow24.Size = new System.Drawing.Size(80, 70);
