@@ -44,65 +44,64 @@ namespace _3dsMiiEditor {
         }
         //Parse bitmapped values
         public void extractBitMapped() {
-            // This local shadows the field of the same name, so the field is reached only through
-            // "this.". Characters 0–15 are indexed, so the binary string must hold at least 16.
-            string _bitmapped = Conversion.hexToBinary( this._bitmapped.Replace( "-", "" ), 16 );
+            // Characters 0–15 are indexed, so the binary string must hold at least 16.
+            string binary = Conversion.hexToBinary( this._bitmapped.Replace( "-", "" ), 16 );
             // Layout of the 16 characters, mirrored in saveBitMapped: 0–2 low day bits, 3–6 month,
             // 7 gender, 8 unused, 9 favourite, 10–13 colour, 14–15 high day bits.
-            _gender = _bitmapped[ 7 ] == '0' ? 0 : 1;
+            _gender = binary[ 7 ] == '0' ? 0 : 1;
 
             this._color = Convert.ToInt32(
-                _bitmapped[ 10 ].ToString() +
-                _bitmapped[ 11 ].ToString() +
-                _bitmapped[ 12 ].ToString() +
-                _bitmapped[ 13 ].ToString(), 2
+                binary[ 10 ].ToString() +
+                binary[ 11 ].ToString() +
+                binary[ 12 ].ToString() +
+                binary[ 13 ].ToString(), 2
                 );
 
             // The stored month is 1-based. A stored 0 becomes -1 here and is written back as 0.
             this._mes = Convert.ToInt32(
-                _bitmapped[ 3 ].ToString() +
-                _bitmapped[ 4 ].ToString() +
-                _bitmapped[ 5 ].ToString() +
-                _bitmapped[ 6 ].ToString(), 2
+                binary[ 3 ].ToString() +
+                binary[ 4 ].ToString() +
+                binary[ 5 ].ToString() +
+                binary[ 6 ].ToString(), 2
                 ) - 1; //El mes empieza contando desde 0
 
             // The day's five bits are split: characters 14–15 are the high bits and 0–2 the low
             // ones. Example: "01" and "010" give 01010 = 10, held as 9.
             this._dia = Convert.ToInt32(
-                _bitmapped[ 14 ].ToString() +
-                _bitmapped[ 15 ].ToString() +
-                _bitmapped[ 0 ].ToString() +
-                _bitmapped[ 1 ].ToString() +
-                _bitmapped[ 2 ].ToString(), 2
+                binary[ 14 ].ToString() +
+                binary[ 15 ].ToString() +
+                binary[ 0 ].ToString() +
+                binary[ 1 ].ToString() +
+                binary[ 2 ].ToString(), 2
                 ) - 1; //El dia empieza contando desde 0
 
-            this._favorito = Convert.ToInt32( _bitmapped[ 9 ].ToString() ) == 1;
+            this._favorito = Convert.ToInt32( binary[ 9 ].ToString() ) == 1;
 
             // Offset 48 (0x30): characters 0–2 are skin, 3–6 the face shape code and 7 the sharing
             // flag.
-            _bitmapped = Conversion.hexToBinary( this._bitmapped0x30.Replace( "-", "" ), 8 );
-            _disableSharing = Convert.ToInt32( _bitmapped[ 7 ].ToString() ) == 1;
+            binary = Conversion.hexToBinary( this._bitmapped0x30.Replace( "-", "" ), 8 );
+            _disableSharing = Convert.ToInt32( binary[ 7 ].ToString() ) == 1;
 
             this._skin = Convert.ToInt32(
-                _bitmapped[ 0 ].ToString() +
-                _bitmapped[ 1 ].ToString() +
-                _bitmapped[ 2 ].ToString(), 2
+                binary[ 0 ].ToString() +
+                binary[ 1 ].ToString() +
+                binary[ 2 ].ToString(), 2
                 );
 
             this._faceShape = Convert.ToInt32(
-                _bitmapped[ 3 ].ToString() +
-                _bitmapped[ 4 ].ToString() +
-                _bitmapped[ 5 ].ToString() +
-                _bitmapped[ 6 ].ToString(), 2
+                binary[ 3 ].ToString() +
+                binary[ 4 ].ToString() +
+                binary[ 5 ].ToString() +
+                binary[ 6 ].ToString(), 2
                 );
 
             // Offset 12 (0x0C): character 0 is the special flag, inverted, so 0 means special.
-            _bitmapped = Conversion.hexToBinary( this._bitmapped0x0C.Replace( "-", "" ), 8 );
-            _isSpecial = Convert.ToInt32( _bitmapped[ 0 ].ToString() ) == 0;
+            binary = Conversion.hexToBinary( this._bitmapped0x0C.Replace( "-", "" ), 8 );
+            _isSpecial = Convert.ToInt32( binary[ 0 ].ToString() ) == 0;
             // The remaining seven characters are kept as text and written back unchanged after the
             // flag.
-            this._creationDate = _bitmapped[ 1 ].ToString() + _bitmapped[ 2 ].ToString() + _bitmapped[ 3 ].ToString() +
-                _bitmapped[ 4 ].ToString() + _bitmapped[ 5 ].ToString() + _bitmapped[ 6 ].ToString() + _bitmapped[ 7 ].ToString();
+            this._creationDate = binary[ 1 ].ToString() + binary[ 2 ].ToString() + binary[ 3 ].ToString() +
+                binary[ 4 ].ToString() + binary[ 5 ].ToString() + binary[ 6 ].ToString() + binary[ 7 ].ToString();
         }
 
         //Save bitmapped values
@@ -308,40 +307,37 @@ namespace _3dsMiiEditor {
             saveBitMapped();
 
             //Save values for bitmapped
-            List<string> bitmapped0x30 = split( this._bitmapped.Replace( "-", "" ), 2 );
-            // The local names here do not follow their sources. This block writes _bitmapped to
-            // offsets 24–25, the next one _bitmapped0x30 to 48, and the last one _bitmapped0x0C to
-            // 12.
+            List<string> bitmapped = split( this._bitmapped.Replace( "-", "" ), 2 );
+            byte[] bitmappedBytes = new byte[ bitmapped.Count ];
+
+            for ( int i = 0; i < bitmapped.Count; i++ ) {
+                bitmappedBytes[ i ] = (byte) Convert.ToInt32( bitmapped[ i ], 16 );
+            }
+
+            for ( int i = 24; i < bitmappedBytes.Length + 24; i++ ) {
+                this._miidata[ i ] = bitmappedBytes[ i - 24 ];
+            }
+
+            List<string> bitmapped0x30 = split( this._bitmapped0x30.Replace( "-", "" ), 2 );
             byte[] bitmapped0x30bytes = new byte[ bitmapped0x30.Count ];
 
             for ( int i = 0; i < bitmapped0x30.Count; i++ ) {
                 bitmapped0x30bytes[ i ] = (byte) Convert.ToInt32( bitmapped0x30[ i ], 16 );
             }
 
-            for ( int i = 24; i < bitmapped0x30bytes.Length + 24; i++ ) {
-                this._miidata[ i ] = bitmapped0x30bytes[ i - 24 ];
+            for ( int i = 48; i < bitmapped0x30bytes.Length + 48; i++ ) {
+                this._miidata[ i ] = bitmapped0x30bytes[ i - 48 ];
             }
 
-            List<string> bitmapped0x0C = split( this._bitmapped0x30.Replace( "-", "" ), 2 );
+            List<string> bitmapped0x0C = split( this._bitmapped0x0C.Replace( "-", "" ), 2 );
             byte[] bitmapped0x0Cbytes = new byte[ bitmapped0x0C.Count ];
 
             for ( int i = 0; i < bitmapped0x0C.Count; i++ ) {
                 bitmapped0x0Cbytes[ i ] = (byte) Convert.ToInt32( bitmapped0x0C[ i ], 16 );
             }
 
-            for ( int i = 48; i < bitmapped0x0Cbytes.Length + 48; i++ ) {
-                this._miidata[ i ] = bitmapped0x0Cbytes[ i - 48 ];
-            }
-
-            List<string> bitmapped30 = split( this._bitmapped0x0C.Replace( "-", "" ), 2 );
-            byte[] bitmapped30bytes = new byte[ bitmapped30.Count ];
-
-            for ( int i = 0; i < bitmapped30.Count; i++ ) {
-                bitmapped30bytes[ i ] = (byte) Convert.ToInt32( bitmapped30[ i ], 16 );
-            }
-
-            for ( int i = 12; i < bitmapped30bytes.Length + 12; i++ ) {
-                this._miidata[ i ] = bitmapped30bytes[ i - 12 ];
+            for ( int i = 12; i < bitmapped0x0Cbytes.Length + 12; i++ ) {
+                this._miidata[ i ] = bitmapped0x0Cbytes[ i - 12 ];
             }
         }
 
@@ -1462,8 +1458,8 @@ namespace _3dsMiiEditor {
         /// Character 0 of the binary form is the flip flag and characters 1–3 are the colour, 0–7.
         /// </summary>
         public int getHairColor() {
-            string _b = Conversion.hexToBinary( this._hairFlipColor.Replace( "-", "" ), 4 );
-            string color = _b[ 1 ].ToString() + _b[ 2 ].ToString() + _b[ 3 ].ToString();
+            string colorBin = Conversion.hexToBinary( this._hairFlipColor.Replace( "-", "" ), 4 );
+            string color = colorBin[ 1 ].ToString() + colorBin[ 2 ].ToString() + colorBin[ 3 ].ToString();
             return Convert.ToInt32( color, 2 );
         }
 
