@@ -334,7 +334,7 @@ namespace _3dsMiiEditor
 		/// none checked the result is 0, the same as the first colour.
 		/// </summary>
 		private int getSelectedHairColor(){
-			int hair = 0;
+			int color = 0;
 			foreach (Control c in this.tbMenu2.Controls)
 			{
 				// The exact type name is compared, so a RadioButton subclass would be skipped.
@@ -342,29 +342,29 @@ namespace _3dsMiiEditor
 				{
 					RadioButton r = (RadioButton)c;
 					if(r.Checked){
-						hair=Convert.ToInt32(c.Name.Replace("rbHairColor",""))-1;
+						color=Convert.ToInt32(c.Name.Replace("rbHairColor",""))-1;
 					}
 				}
 			}
-			return hair;
+			return color;
 		}
 		/// <summary>
 		/// Scans all of tbMenu1, so any other RadioButton placed on that page must also follow the
 		/// "rbSkin" number pattern.
 		/// </summary>
 		private int getSelectedSkin(){
-			int hair = 0;
+			int skin = 0;
 			foreach (Control c in this.tbMenu1.Controls)
 			{
 				if(c.GetType().ToString().Equals("System.Windows.Forms.RadioButton"))
 				{
 					RadioButton r = (RadioButton)c;
 					if(r.Checked){
-						hair=Convert.ToInt32(c.Name.Replace("rbSkin",""))-1;
+						skin=Convert.ToInt32(c.Name.Replace("rbSkin",""))-1;
 					}
 				}
 			}
-			return hair;
+			return skin;
 		}
 		/// <summary>
 		/// Hidden buttons on other pages are included, so the checked style is found whichever page
@@ -385,46 +385,46 @@ namespace _3dsMiiEditor
 			return hair;
 		}
 		private int getSelectedShape(){
-			int hair = 0;
+			int shape = 0;
 			foreach (Control c in this.tbFace.Controls)
 			{
 				if(c.GetType().ToString().Equals("System.Windows.Forms.RadioButton"))
 				{
 					RadioButton r = (RadioButton)c;
 					if(r.Checked){
-						hair=Convert.ToInt32(c.Name.Replace("rbShape",""))-1;
+						shape=Convert.ToInt32(c.Name.Replace("rbShape",""))-1;
 					}
 				}
 			}
-			return hair;
+			return shape;
 		}
 		private int getSelectedMakeUp(){
-			int hair = 0;
+			int makeup = 0;
 			foreach (Control c in this.tbMakeup.Controls)
 			{
 				if(c.GetType().ToString().Equals("System.Windows.Forms.RadioButton"))
 				{
 					RadioButton r = (RadioButton)c;
 					if(r.Checked){
-						hair=Convert.ToInt32(c.Name.Replace("rbMakeUp",""))-1;
+						makeup=Convert.ToInt32(c.Name.Replace("rbMakeUp",""))-1;
 					}
 				}
 			}
-			return hair;
+			return makeup;
 		}
 		private int getSelectedWrinkles(){
-			int hair = 0;
+			int wrinkles = 0;
 			foreach (Control c in this.tbWrinkles.Controls)
 			{
 				if(c.GetType().ToString().Equals("System.Windows.Forms.RadioButton"))
 				{
 					RadioButton r = (RadioButton)c;
 					if(r.Checked){
-						hair=Convert.ToInt32(c.Name.Replace("rbWrinkles",""))-1;
+						wrinkles=Convert.ToInt32(c.Name.Replace("rbWrinkles",""))-1;
 					}
 				}
 			}
-			return hair;
+			return wrinkles;
 		}
 		
 		/// <summary>
@@ -482,7 +482,7 @@ namespace _3dsMiiEditor
 				}
 			}
 		}
-		private void setSelectedHairColor(int hair){
+		private void setSelectedHairColor(int color){
 			foreach (Control c in this.tbMenu2.Controls)
 			{
 				if(c.GetType().ToString().Equals("System.Windows.Forms.RadioButton"))
@@ -495,7 +495,7 @@ namespace _3dsMiiEditor
 			{
 				if(c.GetType().ToString().Equals("System.Windows.Forms.RadioButton"))
 				{
-					if(Convert.ToInt32(c.Name.Replace("rbHairColor",""))==hair+1){
+					if(Convert.ToInt32(c.Name.Replace("rbHairColor",""))==color+1){
 						RadioButton r = (RadioButton)c;
 						r.Checked = true;
 					} else {
@@ -505,7 +505,7 @@ namespace _3dsMiiEditor
 				}
 			}
 		}
-		private void setSelectedShape(int hair){
+		private void setSelectedShape(int shape){
 			foreach (Control c in this.tbFace.Controls)
 			{
 				if(c.GetType().ToString().Equals("System.Windows.Forms.RadioButton"))
@@ -518,7 +518,7 @@ namespace _3dsMiiEditor
 			{
 				if(c.GetType().ToString().Equals("System.Windows.Forms.RadioButton"))
 				{
-					if(Convert.ToInt32(c.Name.Replace("rbShape",""))==hair+1){
+					if(Convert.ToInt32(c.Name.Replace("rbShape",""))==shape+1){
 						RadioButton r = (RadioButton)c;
 						r.Checked = true;
 					} else {
