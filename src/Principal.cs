@@ -421,7 +421,7 @@ namespace _3dsMiiEditor
 			this.btnEditPersonal.TabIndex = 27;
 			this.btnEditPersonal.Text = "Edit appearance";
 			this.btnEditPersonal.UseVisualStyleBackColor = true;
-			this.btnEditPersonal.Click += new System.EventHandler(this.Button2Click);
+			this.btnEditPersonal.Click += new System.EventHandler(this.BtnEditPersonalClick);
 			// 
 			// cbFavorito
 			// 
@@ -870,7 +870,7 @@ namespace _3dsMiiEditor
 			this.btnEdit.TabIndex = 28;
 			this.btnEdit.Text = "Edit appearance";
 			this.btnEdit.UseVisualStyleBackColor = true;
-			this.btnEdit.Click += new System.EventHandler(this.Button3Click);
+			this.btnEdit.Click += new System.EventHandler(this.BtnEditClick);
 			// 
 			// cbFavorito2
 			// 
@@ -1814,7 +1814,7 @@ namespace _3dsMiiEditor
 			}
 		}
 
-		private void Button2Click(object sender, EventArgs e)
+		private void BtnEditPersonalClick(object sender, EventArgs e)
 		{
 			new Editor().editMii(Miis[0]).saveData();
 			saveMiisToDB();
@@ -2285,7 +2285,7 @@ namespace _3dsMiiEditor
 			}
 		}
 
-		private void Button3Click(object sender, EventArgs e)
+		private void BtnEditClick(object sender, EventArgs e)
 		{
 			new Editor().editMii(Miis[((Mii)cmbMiiList.SelectedItem)._valueOnList]).saveData();
 			saveMiisToDB();
