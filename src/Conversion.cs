@@ -65,8 +65,6 @@ namespace _3dsMiiEditor
             string hex = BitConverter.ToString(input);
             hex = hex.Replace("-", "");
 
-            List<string> hexArray = split(hex, 4);
-
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i <= hex.Length - 4; i += 4)
             {

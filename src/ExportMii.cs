@@ -79,7 +79,7 @@ namespace _3dsMiiEditor
 			}
 			Mii mii = (Mii)cmbMiis.SelectedItem;
 			// The name comes with its zero padding, which no file name may hold.
-			sfdExportar.FileName = mii.getNombre().TrimEnd((char)0);
+			sfdExportar.FileName = mii.getNombre().TrimEnd('\0');
 			if (sfdExportar.ShowDialog() == DialogResult.OK)
 			{
 				File.WriteAllBytes(sfdExportar.FileName, mii._miidata);
